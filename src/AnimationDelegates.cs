@@ -1,0 +1,4 @@
+/// <summary>
+/// Raised once the hand animation finishes.
+/// </summary>
+public delegate void AnimationHandDone ();

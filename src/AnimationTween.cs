@@ -1,0 +1,21 @@
+using UnityEngine;
+using AnimationOrTween;
+
+/// <summary>
+/// To variants animate toward a target, From variants animate from it, and RotateBy rotates
+/// relative to the current angle.
+/// </summary>
+public enum MoveTween
+{
+	MoveTo,
+	ScaleTo,
+	MoveFrom,
+	ScaleFrom,
+	RotateTo,
+	RotateFrom,
+	RotateBy
+}
+public enum FadeTween{
+	FadeTo,
+	FadeFrom,
+}

@@ -7,6 +7,7 @@ using AnimationOrTween;
 /// </summary>
 public enum MoveTween
 {
+	none,
 	MoveTo,
 	ScaleTo,
 	MoveFrom,
@@ -16,6 +17,7 @@ public enum MoveTween
 	RotateBy
 }
 public enum FadeTween{
+	none,
 	FadeTo,
 	FadeFrom,
 }

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 
-public enum MoveTween {none, MoveTo, MoveFrom, ScaleTo, ScaleFrom, RotateTo, RotateFrom, RotateBy};
-public enum FadeTween {none, FadeTo, FadeFrom};
 public enum TextTween {none, ChangeTo, ChangeFrom};
 
 /// <summary>

@@ -81,7 +81,7 @@ public class LanguageChecker : MonoBehaviour {
 	/// </summary>
 	void ChangeLanguage() {
 	    nr = nr + 1;
-	    if (nr > 13) {
+	    if (nr > (int)SuportedLanguages.AR) {
 	        nr = 0;
 	    }
 	    TextLoaderManager.currentLanguage = (SuportedLanguages)nr;

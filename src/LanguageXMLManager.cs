@@ -38,6 +38,8 @@ public class LanguageXMLColumns {
     public string PL;
     [XmlAttribute("PT")]
     public string PT;
+    [XmlAttribute("HU")]
+    public string HU;
     [XmlAttribute("AR")]
     public string AR;
 }

@@ -109,6 +109,22 @@ public class TextLoaderManager
                     {
                         myResult = Languages.SavedItems[i].ZH;
                     }
+                    if (currentLanguage == SuportedLanguages.PL)
+                    {
+                        myResult = Languages.SavedItems[i].PL;
+                    }
+                    if (currentLanguage == SuportedLanguages.PT)
+                    {
+                        myResult = Languages.SavedItems[i].PT;
+                    }
+                    if (currentLanguage == SuportedLanguages.HU)
+                    {
+                        myResult = Languages.SavedItems[i].HU;
+                    }
+                    if (currentLanguage == SuportedLanguages.AR)
+                    {
+                        myResult = Languages.SavedItems[i].AR;
+                    }
                     if (myResult!= null)
                     {
                         return myResult;

@@ -43,8 +43,11 @@ namespace UnityEngine {
             return new Vector3(a.x * d, a.y * d, a.z * d);
         }
 
+        /// <summary>
+        /// Equal when less than 0.00001 apart, as the engine compares.
+        /// </summary>
         public static bool operator ==(Vector3 a, Vector3 b) {
-            return a.x == b.x && a.y == b.y && a.z == b.z;
+            return (a - b).magnitude < 1e-5f;
         }
 
         public static bool operator !=(Vector3 a, Vector3 b) {

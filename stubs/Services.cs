@@ -58,7 +58,7 @@ namespace UnityEngine {
             get {
                 string language = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
                 SystemLanguage result;
-                return language != "iv" && Enum.TryParse(CultureInfo.GetCultureInfo(language).EnglishName, out result) ? result : SystemLanguage.Unknown;
+                return Enum.TryParse(CultureInfo.GetCultureInfo(language).EnglishName, out result) ? result : SystemLanguage.Unknown;
             }
         }
 

@@ -156,6 +156,10 @@ public class TweenManager {
         hash.Add("delay", customTweenDelay);
         hash.Add("name", customTweenName);
         hash.Add("easetype", easeType);
+        if (onCompleteTarget != null) {
+            hash.Add("oncompletetarget", onCompleteTarget);
+            hash.Add("oncomplete", OnCompleteMethod);
+        }
         
         switch (tweenType) {
             case FadeTween.FadeTo:

@@ -72,13 +72,15 @@ public class TweenTests : SceneTest {
     }
 
     [Fact]
-    public void FadeBringsTheSpriteAlphaToTheCustomAlpha() {
+    public void FadeBringsTheSpriteAlphaToTheCustomAlphaAndSendsTheCompleteMethod() {
         SpriteRenderer sprite = target.AddComponent<SpriteRenderer>();
-        tweens.MakeTween(FadeTween.FadeTo, target, 0.25f, 1f);
+        Receiver receiver = new GameObject("Receiver").AddComponent<Receiver>();
+        tweens.MakeTween(FadeTween.FadeTo, target, 0.25f, 1f, iTween.EaseType.linear, "Done", receiver.gameObject);
         Run(0.5f);
         Assert.Equal(0.625f, sprite.color.a, 3);
         Run(0.6f);
         Assert.Equal(0.25f, sprite.color.a);
+        Assert.Equal(new object[] { "Done" }, receiver.messages);
     }
 
     [Fact]

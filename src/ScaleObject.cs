@@ -10,7 +10,7 @@ public class ScaleObject : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         
-        float aspectRatio = (float)Screen.width / (float)Screen.height; //used to determine how to transform the object
+        float aspectRatio = (float)Screen.width / Screen.height; //used to determine how to transform the object
        
         if (Screen.width > Screen.height)
         {
@@ -42,7 +42,7 @@ public class ScaleObject : MonoBehaviour {
     /// </summary>
     public void ChangeScale()
     {
-        float aspectRatio = (float)Screen.width / (float)Screen.height; //used to determine how to transform the object
+        float aspectRatio = (float)Screen.width / Screen.height; //used to determine how to transform the object
 
         if (Screen.width > Screen.height)
         {

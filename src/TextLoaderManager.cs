@@ -40,8 +40,7 @@ public class TextLoaderManager
     /// </summary>
     public void SetCurrentLanguage (SuportedLanguages currentLang) {
         
-        Array arrays = Enum.GetValues(typeof(SuportedLanguages));
-        foreach (SuportedLanguages value in arrays)
+        foreach (SuportedLanguages value in Enum.GetValues(typeof(SuportedLanguages)))
         {
             if (value.ToString() == currentLang.ToString())
             {
